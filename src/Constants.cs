@@ -41,7 +41,7 @@ namespace LogParser
 "Falvin", "Gorwick", "Halvane", "Istrel", "Jessra", "Kormund", "Lissane", "Morvane", "Nessik", "Ovrin", "Parvel", "Quillan", "Rennick", "Sarvith", "Tolven", "Uvrick", "Vardel",
 "Welmira", "Xendor", "Yarvin", "Zelmira", "Arnvel", "Brisso", "Calvetta", "Dennark", "Elvost", "Fiorel", "Gavrin", "Holmric", "Ivarra", "Jendrik", "Kalvis", "Lorvek", "Mirrel",
 "Norvane", "Osrick", "Pennith", "Quenna", "Ravisse", "Selvik", "Tamsel", "Urvane", "Veldris", "Wistan", "Xylra", "Yorvane", "Zandrel",
-"Astrin", "Bellor", "Cirvane", "Dorrin", "Evanth", "Farvel", "Gesrin", "Hollis"
+"Astrin", "Bellor", "Cirvane", "Dorrin", "Evanth", "Farvel", "Gesrin", "Hollis", "Kelor"
         };
 
         /// <summary>

@@ -104,6 +104,7 @@ namespace LogParser
 		[InlineData("Caspel tells the guild, 'Talendor is up'","")]
 		[InlineData("Trakanon Idol hits Caspel for 50 points of damage.","")]
 		[InlineData("Caspel tells the raid, 'Bovin hits hard'","Caspel")]
+		[InlineData("You hit Talendor for 300 points of damage.","Kelor")]
 		public void filtersLines(string text, string players)
 		{
 			Event e = (Event)readLog("20:00 " + text)[0];
